@@ -1,0 +1,150 @@
+using System;
+using System.ComponentModel;
+
+using EvteRio.Windows.iGridLib;
+
+namespace EvteRio.Windows.iGridLib.Printing
+{
+    /// <summary>
+    /// Header or footer band with left, middle and right sections plus an indent that defaults per
+    /// band.
+    /// </summary>
+    public class iGPageBand
+    {
+        /// <summary>
+        /// Must match the tag FormatText replaces, or HasPageCountTag and the output drift apart.
+        /// </summary>
+        private const string boundPageCount = "%[PageCount]";
+        private const string boundPageNumber = "%[PageNumber]";
+
+        private iGIndent indent;
+        private readonly iGIndent defaultIndent;
+
+        private iGPageBandSection leftSection = new iGPageBandSection();
+        private iGPageBandSection middleSection = new iGPageBandSection();
+        private iGPageBandSection rightSection = new iGPageBandSection();
+
+        /// <summary>
+        /// The same value seeds the current indent and the reset target used by
+        /// ShouldSerializeIndent.
+        /// </summary>
+        internal iGPageBand(iGIndent defaultIndent)
+        {
+            this.indent = defaultIndent;
+            this.defaultIndent = defaultIndent;
+        }
+
+        private bool ShouldSerializeLeftSection()
+        {
+            return iGPrintingStyleConverter.iG_CompareProperties(this.LeftSection);
+        }
+
+        private bool ShouldSerializeMiddleSection()
+        {
+            return iGPrintingStyleConverter.iG_CompareProperties(this.MiddleSection);
+        }
+
+        private bool ShouldSerializeRightSection()
+        {
+            return iGPrintingStyleConverter.iG_CompareProperties(this.RightSection);
+        }
+
+        /// <summary>
+        /// Writes the indent to designer code only when it differs from the band default.
+        /// </summary>
+        private bool ShouldSerializeIndent()
+        {
+            return !this.indent.Equals(this.defaultIndent);
+        }
+
+        private void ResetLeftSection()
+        {
+            iGPrintingStyleConverter.iG_ResetProperties(this.LeftSection);
+        }
+
+        private void ResetMiddleSection()
+        {
+            iGPrintingStyleConverter.iG_ResetProperties(this.MiddleSection);
+        }
+
+        private void ResetRightSection()
+        {
+            iGPrintingStyleConverter.iG_ResetProperties(this.RightSection);
+        }
+
+        private void ResetIndent()
+        {
+            this.indent = this.defaultIndent;
+        }
+
+        [Description("Specifies the text that is displayed on the left side of the band.")]
+        [RefreshProperties(RefreshProperties.All)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+        public iGPageBandSection LeftSection
+        {
+            get
+	        {
+                return leftSection;
+            }
+        }
+
+        [Description("Specifies the text that is displayed in the centre of the band.")]
+        [RefreshProperties(RefreshProperties.All)]
+        [TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public iGPageBandSection MiddleSection
+        {
+            get
+            {
+                return middleSection;
+            }
+        }
+
+        [Description("Specifies the text that is displayed on the right side of the band.")]
+        [TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+        [RefreshProperties(RefreshProperties.All)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public iGPageBandSection RightSection
+        {
+            get
+            {
+                return rightSection;
+            }
+        }
+
+        [Description("Determines the gaps between the band sides and page margins or other document elements. The indents are specified in display coordinates (1 display pixel = 1/100 inch).")]
+        [RefreshProperties(RefreshProperties.All)]
+        public iGIndent Indent
+	    {
+		    get
+		    {
+			    return this.indent;
+		    }
+		    set
+		    {
+                // Any negative side is rejected, so the stored indent always has all sides zero or
+                // more.
+                if (value.Left < 0 || value.Right < 0 || value.Top < 0 || value.Bottom < 0)
+                    throw new ArgumentOutOfRangeException("Indent", ErrorMessages.IndentRangeMessage);
+
+			    this.indent = value;
+		    }
+	    }
+
+        /// <summary>
+        /// True when any section uses the page-count tag, meaning the total page count must be
+        /// known before this band prints.
+        /// </summary>
+        internal bool HasPageCountTag
+        {
+            get
+            {
+                return ((this.leftSection.Text != null && this.leftSection.Text.IndexOf(boundPageCount) >= 0) ||
+                    (this.middleSection.Text != null && this.middleSection.Text.IndexOf(boundPageCount) >= 0) ||
+                    (this.rightSection.Text != null && this.rightSection.Text.IndexOf(boundPageCount) >= 0));
+            }
+        }
+
+    }
+}
