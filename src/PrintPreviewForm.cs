@@ -494,7 +494,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 				result = iGPrintManager.ShowPageSetupDialog(fDocument);
 				if (result != DialogResult.OK)
 					break;
-				if (iGPrintManager.AreMarginsOutOfPrintableArea(fDocument))
+				if (!iGPrintManager.AreMarginsOutOfPrintableArea(fDocument))
 					break;
 				DialogResult r = MessageBox.Show(this, fUIStrings.Warnings.PageMarginsOutOfPrintableArea,
 					fUIStrings.Warnings.Caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);

@@ -36,17 +36,17 @@ namespace EvteRio.Windows.iGridLib.Printing
 
         private bool ShouldSerializeLeftSection()
         {
-            return iGPrintingStyleConverter.iG_CompareProperties(this.LeftSection);
+            return DefaultValueHelper.HasNonDefaultValues(this.LeftSection);
         }
 
         private bool ShouldSerializeMiddleSection()
         {
-            return iGPrintingStyleConverter.iG_CompareProperties(this.MiddleSection);
+            return DefaultValueHelper.HasNonDefaultValues(this.MiddleSection);
         }
 
         private bool ShouldSerializeRightSection()
         {
-            return iGPrintingStyleConverter.iG_CompareProperties(this.RightSection);
+            return DefaultValueHelper.HasNonDefaultValues(this.RightSection);
         }
 
         /// <summary>
@@ -59,17 +59,17 @@ namespace EvteRio.Windows.iGridLib.Printing
 
         private void ResetLeftSection()
         {
-            iGPrintingStyleConverter.iG_ResetProperties(this.LeftSection);
+            DefaultValueHelper.ResetProperties(this.LeftSection);
         }
 
         private void ResetMiddleSection()
         {
-            iGPrintingStyleConverter.iG_ResetProperties(this.MiddleSection);
+            DefaultValueHelper.ResetProperties(this.MiddleSection);
         }
 
         private void ResetRightSection()
         {
-            iGPrintingStyleConverter.iG_ResetProperties(this.RightSection);
+            DefaultValueHelper.ResetProperties(this.RightSection);
         }
 
         private void ResetIndent()

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Resources;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
+using System.Drawing.Printing;
 
 namespace EvteRio.Windows.iGridLib.Printing
 {
@@ -103,6 +104,60 @@ namespace EvteRio.Windows.iGridLib.Printing
 				return OffsetColor(c, 60);
 			}
 		}
+	}
+
+	/// <summary>
+	/// Lays a grid out on pages with page and document header and footer bands, and prints it or
+	/// shows it in the print preview window.
+	/// </summary>
+	public class iGPrintManager : Component
+	{
+		#region Page Setup
+
+		/// <summary>
+		/// Shows the page setup dialog for the document; the choices land in its page settings.
+		/// </summary>
+		internal static WinF.DialogResult ShowPageSetupDialog(PrintDocument document)
+		{
+			using (WinF.PageSetupDialog dlg = new WinF.PageSetupDialog())
+			{
+				dlg.Document = document;
+				return dlg.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// True when the margins reach outside the printable area, or leave no room between them.
+		/// A printer that reports no printable area is taken to print the whole paper.
+		/// </summary>
+		internal static bool AreMarginsOutOfPrintableArea(PrintDocument document)
+		{
+			PageSettings settings = document.DefaultPageSettings;
+			Drawing.Rectangle paper = settings.Bounds;
+			Drawing.RectangleF area = settings.PrintableArea;
+			if (area.Width <= 0 || area.Height <= 0)
+				area = new Drawing.RectangleF(0, 0, paper.Width, paper.Height);
+
+			Margins m = settings.Margins;
+			int right = paper.Width - m.Right;
+			int bottom = paper.Height - m.Bottom;
+			return m.Left < area.Left || m.Top < area.Top || right > area.Right || bottom > area.Bottom ||
+				m.Left >= right || m.Top >= bottom;
+		}
+
+		/// <summary>
+		/// Called after the pages are counted anew: the print dialog offers pages 1 to pageCount.
+		/// </summary>
+		internal static void SetPaperSize(PrintDocument document, int pageCount)
+		{
+			PrinterSettings settings = document.PrinterSettings;
+			settings.MinimumPage = 1;
+			settings.MaximumPage = pageCount;
+			settings.FromPage = 1;
+			settings.ToPage = pageCount;
+		}
+
+		#endregion // Page Setup
 	}
 
 	[Localizable(true)]
