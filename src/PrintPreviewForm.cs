@@ -24,6 +24,9 @@ namespace EvteRio.Windows.iGridLib.Printing
 
 		private iGUIStrings fUIStrings;
 
+		///<summary>The document's print controller, which Mono's preview control leaves replaced by its own.</summary>
+		private PrintController fPrintController;
+
 		// Designer fields ------------------------------------
 
 		private IContainer components;
@@ -153,7 +156,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		// Methods --------------------------------------------
 
 		// event handlers
-		private void OnFPrintPreviewControlPaint(object sender, PaintEventArgs e)
+		private void OnFPrintPreviewControlPaint(object sender, EventArgs e)
 		{
 			///<devdoc>
 			/// Timer is used to fix problems with setting Document to the pper control.
@@ -185,6 +188,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 				// fire PrintPage once per page and fill fPageCount.
 				this.fDocument.PrintPage += this.OnDocumentPrintPage;
 				this.fDocument.EndPrint += this.OnDocumentEndPrint;
+				this.fPrintController = this.fDocument.PrintController;
 				this.fPrintPreviewControl.Document = this.fDocument;
 				// This forces page generation now, so the page count and the "of N" label follow
 				// promptly.
@@ -206,13 +210,16 @@ namespace EvteRio.Windows.iGridLib.Printing
 		private void OnDocumentEndPrint(object sender, PrintEventArgs e)
 		{
 			// By EndPrint every page has been generated, so fPageCount is final for this pass.
-			this.fToolStripLabelOfPages.Text = "of " + this.fPageCount;
+			this.fToolStripLabelOfPages.Text = this.fUIStrings.PrintPreview.OfPagesLabelText + " " + this.fPageCount;
 			this.SetCurrentPage(1);
 
 			// Both handlers are removed so later real printing through Print() does not add to the
 			// preview's page count.
 			this.fDocument.EndPrint -= this.OnDocumentEndPrint;
 			this.fDocument.PrintPage -= this.OnDocumentPrintPage;
+			// The controller is put back once the preview's pass has ended, so that printing
+			// goes to the printer.
+			this.BeginInvoke(new MethodInvoker(delegate { this.fDocument.PrintController = this.fPrintController; }));
 		}
 
 		///<summary>Verifies if key pressed is digit or BackSpace.</summary>
@@ -661,6 +668,10 @@ namespace EvteRio.Windows.iGridLib.Printing
 			this.fPrintPreviewControl.Size = new Size(592, 428);
 			this.fPrintPreviewControl.TabIndex = 0;
 			this.fPrintPreviewControl.Paint += new PaintEventHandler(this.OnFPrintPreviewControlPaint);
+			// Mono's PrintPreviewControl raises no Paint event: the form's Shown and the control's
+			// Invalidated start the same deferred attach there.
+			this.fPrintPreviewControl.Invalidated += new InvalidateEventHandler(this.OnFPrintPreviewControlPaint);
+			this.Shown += new EventHandler(this.OnFPrintPreviewControlPaint);
 			// 
 			// fImageList
 			// 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using WinF = System.Windows.Forms;
 using Drawing = System.Drawing;
 using System.Drawing.Design;
@@ -8,6 +9,8 @@ using System.Resources;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Printing;
+
+using EvteRio.Windows.iGridLib;
 
 namespace EvteRio.Windows.iGridLib.Printing
 {
@@ -112,6 +115,755 @@ namespace EvteRio.Windows.iGridLib.Printing
 	/// </summary>
 	public class iGPrintManager : Component
 	{
+		#region Constructor & Destructor
+
+		public iGPrintManager()
+		{
+			_document.BeginPrint += new PrintEventHandler(OnDocumentBeginPrint);
+			_document.PrintPage += new PrintPageEventHandler(OnDocumentPrintPage);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				_document.Dispose();
+			base.Dispose(disposing);
+		}
+
+		#endregion // Constructor & Destructor
+
+		#region Private Variables
+
+		/// <summary>
+		/// One document for the manager's life, so that what page setup chose stays for the next
+		/// print.
+		/// </summary>
+		private readonly PrintDocument _document = new PrintDocument();
+
+		private iGrid _grid;
+		private iGrid _printGrid;
+		private iGPrintOrder _printOrder = iGPrintOrder.DownRight;
+		private readonly iGPageBand _pageHeader = new iGPageBand(new iGIndent(0, 0, 0, 10));
+		private readonly iGPageBand _pageFooter = new iGPageBand(new iGIndent(0, 10, 0, 0));
+		private readonly iGPageBand _documentHeader = new iGPageBand(new iGIndent(0, 0, 0, 20));
+		private readonly iGPageBand _documentFooter = new iGPageBand(new iGIndent(0, 20, 0, 0));
+		private iGPrintingOptions _printingOptions = iGPrintingOptions.All;
+		private iGPrintCellControls _printCellControls = iGPrintCellControls.All;
+		private bool _printGroupsExpanded;
+		private Drawing.Color _gridLineColor = Drawing.Color.Empty;
+		private Drawing.Color _treeLineColor = Drawing.Color.Empty;
+		private Drawing.Color _outlineColor = Drawing.Color.Empty;
+		private iGPrintGroupBox _groupBox = iGPrintGroupBox.OnEachPage;
+		private bool _fitColumnsToPage;
+		private bool _printRowHeader;
+		private readonly iGPrintPreviewSettings _previewSettings = new iGPrintPreviewSettings();
+		private readonly iGUIStrings _uiStrings = new iGUIStrings();
+
+		/// <summary>
+		/// The pages of the current print pass, laid out on its first page, and the next one to
+		/// print and the last.
+		/// </summary>
+		private PageLayout _layout;
+		private int _pageIndex;
+		private int _lastPageIndex;
+
+		#endregion // Private Variables
+
+		#region Public Properties
+
+		[Category(CategoryNames.Misc),
+		DefaultValue(null),
+		Description(PropertyDescriptions.PrintGrid)]
+		public iGrid Grid
+		{
+			get { return _grid; }
+			set { _grid = value; }
+		}
+
+		[Category(PrintCategoryNames.DataPlacement),
+		DefaultValue(iGPrintOrder.DownRight),
+		Description(PropertyDescriptions.PrintOrder)]
+		public iGPrintOrder PrintOrder
+		{
+			get { return _printOrder; }
+			set { _printOrder = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		Description(PropertyDescriptions.PrintHeader),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+		TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+		public iGPageBand PageHeader
+		{
+			get { return _pageHeader; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		Description(PropertyDescriptions.PrintFooter),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+		TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+		public iGPageBand PageFooter
+		{
+			get { return _pageFooter; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		Description(PropertyDescriptions.FirstPageText),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+		TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+		public iGPageBand DocumentHeader
+		{
+			get { return _documentHeader; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		Description(PropertyDescriptions.LastPageText),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+		TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+		public iGPageBand DocumentFooter
+		{
+			get { return _documentFooter; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		DefaultValue(iGPrintingOptions.All),
+		RefreshProperties(RefreshProperties.All),
+		Description(PropertyDescriptions.PrintingOptions)]
+		public iGPrintingOptions PrintingOptions
+		{
+			get { return _printingOptions; }
+			set { _printingOptions = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		DefaultValue(iGPrintCellControls.All),
+		RefreshProperties(RefreshProperties.All),
+		Description(PropertyDescriptions.PrintCellControls)]
+		public iGPrintCellControls PrintCellControls
+		{
+			get { return _printCellControls; }
+			set { _printCellControls = value; }
+		}
+
+		/// <summary>
+		/// Not serialized itself: it only reads and writes PrintingOptions and PrintCellControls.
+		/// </summary>
+		[Category(CategoryNames.Appearance),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
+		RefreshProperties(RefreshProperties.All),
+		Description(PropertyDescriptions.PrintingStyle)]
+		public iGPrintingStyle PrintingStyle
+		{
+			get
+			{
+				if (_printingOptions == iGPrintingOptions.None && _printCellControls == iGPrintCellControls.None)
+					return iGPrintingStyle.PlainView;
+				if (_printingOptions == iGPrintingOptions.All && _printCellControls == iGPrintCellControls.All)
+					return iGPrintingStyle.ScreenView;
+				return iGPrintingStyle.Custom;
+			}
+			set
+			{
+				if (value == iGPrintingStyle.PlainView)
+				{
+					_printingOptions = iGPrintingOptions.None;
+					_printCellControls = iGPrintCellControls.None;
+				}
+				else if (value == iGPrintingStyle.ScreenView)
+				{
+					_printingOptions = iGPrintingOptions.All;
+					_printCellControls = iGPrintCellControls.All;
+				}
+			}
+		}
+
+		[Category(PrintCategoryNames.DataPlacement),
+		DefaultValue(false),
+		Description(PropertyDescriptions.PrintGroupsExpanded)]
+		public bool PrintGroupsExpanded
+		{
+			get { return _printGroupsExpanded; }
+			set { _printGroupsExpanded = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		TypeConverter(typeof(iGColorEmptyAsEmptyConverter)),
+		Description(PropertyDescriptions.GridLineColor)]
+		public Drawing.Color GridLineColor
+		{
+			get { return _gridLineColor; }
+			set { _gridLineColor = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		TypeConverter(typeof(iGColorEmptyAsEmptyConverter)),
+		Description(PropertyDescriptions.TreeLineColor)]
+		public Drawing.Color TreeLineColor
+		{
+			get { return _treeLineColor; }
+			set { _treeLineColor = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		TypeConverter(typeof(iGColorEmptyAsEmptyConverter)),
+		Description(PropertyDescriptions.OutlineColor)]
+		public Drawing.Color OutlineColor
+		{
+			get { return _outlineColor; }
+			set { _outlineColor = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		DefaultValue(iGPrintGroupBox.OnEachPage),
+		Description(PropertyDescriptions.GroupBoxSetting)]
+		public iGPrintGroupBox GroupBox
+		{
+			get { return _groupBox; }
+			set { _groupBox = value; }
+		}
+
+		[Category(PrintCategoryNames.DataPlacement),
+		DefaultValue(false),
+		Description(PropertyDescriptions.FitColumnsToPage)]
+		public bool FitColumnsToPage
+		{
+			get { return _fitColumnsToPage; }
+			set { _fitColumnsToPage = value; }
+		}
+
+		[Category(CategoryNames.Appearance),
+		DefaultValue(false),
+		Description(PropertyDescriptions.PrintRowHeader)]
+		public bool PrintRowHeader
+		{
+			get { return _printRowHeader; }
+			set { _printRowHeader = value; }
+		}
+
+		[Category(CategoryNames.Misc),
+		Description(PropertyDescriptions.PreviewSettings),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+		TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+		public iGPrintPreviewSettings PreviewSettings
+		{
+			get { return _previewSettings; }
+		}
+
+		[Category(CategoryNames.Misc),
+		Localizable(true),
+		Description(PropertyDescriptions.UiStrings),
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
+		TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
+		public iGUIStrings UIStrings
+		{
+			get { return _uiStrings; }
+		}
+
+		#endregion // Public Properties
+
+		#region Private Properties
+
+		private bool ShouldSerializePageHeader() { return DefaultValueHelper.HasNonDefaultValues(_pageHeader); }
+		private bool ShouldSerializePageFooter() { return DefaultValueHelper.HasNonDefaultValues(_pageFooter); }
+		private bool ShouldSerializeDocumentHeader() { return DefaultValueHelper.HasNonDefaultValues(_documentHeader); }
+		private bool ShouldSerializeDocumentFooter() { return DefaultValueHelper.HasNonDefaultValues(_documentFooter); }
+		private bool ShouldSerializePreviewSettings() { return DefaultValueHelper.HasNonDefaultValues(_previewSettings); }
+		private bool ShouldSerializeUIStrings() { return DefaultValueHelper.HasNonDefaultValues(_uiStrings); }
+		private bool ShouldSerializeGridLineColor() { return !_gridLineColor.IsEmpty; }
+		private bool ShouldSerializeTreeLineColor() { return !_treeLineColor.IsEmpty; }
+		private bool ShouldSerializeOutlineColor() { return !_outlineColor.IsEmpty; }
+
+		private void ResetPageHeader() { DefaultValueHelper.ResetProperties(_pageHeader); }
+		private void ResetPageFooter() { DefaultValueHelper.ResetProperties(_pageFooter); }
+		private void ResetDocumentHeader() { DefaultValueHelper.ResetProperties(_documentHeader); }
+		private void ResetDocumentFooter() { DefaultValueHelper.ResetProperties(_documentFooter); }
+		private void ResetPreviewSettings() { DefaultValueHelper.ResetProperties(_previewSettings); }
+		private void ResetUIStrings() { DefaultValueHelper.ResetProperties(_uiStrings); }
+		private void ResetGridLineColor() { _gridLineColor = Drawing.Color.Empty; }
+		private void ResetTreeLineColor() { _treeLineColor = Drawing.Color.Empty; }
+		private void ResetOutlineColor() { _outlineColor = Drawing.Color.Empty; }
+
+		/// <summary>
+		/// The document that Print and PrintPreview print.
+		/// </summary>
+		internal PrintDocument Document
+		{
+			get { return _document; }
+		}
+
+		#endregion // Private Properties
+
+		#region Events
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.PageHeaderBandBoundsRequested)]
+		public event iGCustomDrawPageBandGetBoundsEventHandler PageHeaderBandBoundsRequested;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.PageFooterBandBoundsRequested)]
+		public event iGCustomDrawPageBandGetBoundsEventHandler PageFooterBandBoundsRequested;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.DocumentHeaderBandBoundsRequested)]
+		public event iGCustomDrawPageBandGetBoundsEventHandler DocumentHeaderBandBoundsRequested;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.DocumentFooterBandBoundsRequested)]
+		public event iGCustomDrawPageBandGetBoundsEventHandler DocumentFooterBandBoundsRequested;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.BeforeDrawPageHeader)]
+		public event iGCustomDrawPageBandEventHandler BeforeDrawPageHeader;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.BeforeDrawPageFooter)]
+		public event iGCustomDrawPageBandEventHandler BeforeDrawPageFooter;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.BeforeDrawDocumentHeader)]
+		public event iGCustomDrawPageBandEventHandler BeforeDrawDocumentHeader;
+
+		[Category(PrintCategoryNames.CustomDrawing), Description(EventDescriptions.BeforeDrawDocumentFooter)]
+		public event iGCustomDrawPageBandEventHandler BeforeDrawDocumentFooter;
+
+		[Category(PrintCategoryNames.DataPlacement), Description(EventDescriptions.BeforeColumnPrint)]
+		public event iGFilterColEventHandler BeforeColumnPrint;
+
+		[Category(PrintCategoryNames.DataPlacement), Description(EventDescriptions.BeforeRowPrint)]
+		public event iGFilterRowEventHandler BeforeRowPrint;
+
+		[Category(PrintCategoryNames.DataPlacement), Description(EventDescriptions.BeforeRowPageBreak)]
+		public event iGRequestPageBreakEventHandler BeforeRowPageBreak;
+
+		#endregion // Events
+
+		#region Public Methods
+
+		public void Print()
+		{
+			Print(_grid);
+		}
+
+		public void Print(iGrid grid)
+		{
+			SetPrintGrid(grid);
+			_document.Print();
+		}
+
+		public void PrintPreview()
+		{
+			PrintPreview(_grid);
+		}
+
+		public void PrintPreview(iGrid grid)
+		{
+			SetPrintGrid(grid);
+			SetPaperSize(_document, CountPages());
+			using (PrintPreviewForm form = new PrintPreviewForm(_document, new IntProvider(CountPages), _previewSettings, _uiStrings))
+			{
+				form.ShowDialog();
+			}
+		}
+
+		#endregion // Public Methods
+
+		#region Printing
+
+		private void SetPrintGrid(iGrid grid)
+		{
+			if (grid == null)
+				throw new InvalidOperationException(ErrorMessages.GridNotSpecifiedMessage);
+			_printGrid = grid;
+		}
+
+		/// <summary>
+		/// Counts the pages outside a print pass: a bitmap's Graphics in the Display unit measures
+		/// as the printer's page does.
+		/// </summary>
+		private int CountPages()
+		{
+			PageSettings settings = _document.DefaultPageSettings;
+			Drawing.Rectangle paper = settings.Bounds;
+			Margins m = settings.Margins;
+			Drawing.Rectangle bounds = new Drawing.Rectangle(m.Left, m.Top, paper.Width - m.Left - m.Right, paper.Height - m.Top - m.Bottom);
+			using (Drawing.Bitmap bitmap = new Drawing.Bitmap(1, 1))
+			using (Drawing.Graphics g = Drawing.Graphics.FromImage(bitmap))
+			{
+				g.PageUnit = Drawing.GraphicsUnit.Display;
+				return new PageLayout(this, g, bounds, 0).Pages.Count;
+			}
+		}
+
+		private void OnDocumentBeginPrint(object sender, PrintEventArgs e)
+		{
+			_layout = null;
+		}
+
+		private void OnDocumentPrintPage(object sender, PrintPageEventArgs e)
+		{
+			if (_layout == null)
+			{
+				// The page count is known before the first page only where a band prints it.
+				int pageCount = 0;
+				if (_pageHeader.HasPageCountTag || _pageFooter.HasPageCountTag || _documentHeader.HasPageCountTag || _documentFooter.HasPageCountTag)
+					pageCount = new PageLayout(this, e.Graphics, e.MarginBounds, 0).Pages.Count;
+				_layout = new PageLayout(this, e.Graphics, e.MarginBounds, pageCount);
+
+				_pageIndex = 0;
+				_lastPageIndex = _layout.Pages.Count - 1;
+				PrinterSettings settings = e.PageSettings.PrinterSettings;
+				if (settings.PrintRange == PrintRange.SomePages)
+				{
+					_pageIndex = Math.Max(settings.FromPage, 1) - 1;
+					_lastPageIndex = Math.Min(settings.ToPage, _layout.Pages.Count) - 1;
+				}
+			}
+
+			if (_pageIndex <= _lastPageIndex)
+				_layout.Draw(e.Graphics, _pageIndex);
+			_pageIndex++;
+			e.HasMorePages = _pageIndex <= _lastPageIndex;
+		}
+
+		/// <summary>
+		/// One page: the bands on it (an empty rectangle where a band isn't printed), the strip of
+		/// columns and the row page it prints, and where the grid starts.
+		/// </summary>
+		private class Page
+		{
+			public int Number;
+			public int Strip;
+			public int RowPage = -1;
+			public int GridTop;
+			public Drawing.Rectangle PageHeader;
+			public Drawing.Rectangle PageFooter;
+			public Drawing.Rectangle DocumentHeader;
+			public Drawing.Rectangle DocumentFooter;
+		}
+
+		/// <summary>
+		/// The grid laid out on pages in the Display unit (1/100 inch), in which the grid's pixels
+		/// and the band indents count.
+		/// </summary>
+		private class PageLayout
+		{
+			private readonly iGPrintManager _manager;
+			private readonly iGrid _grid;
+			private readonly Drawing.Rectangle _bounds;
+			private readonly int _pageCount;
+			private readonly int _rowHeaderWidth;
+
+			/// <summary>
+			/// The printed columns and their widths, and the first column index of each strip.
+			/// </summary>
+			private readonly List<int> _cols = new List<int>();
+			private readonly List<int> _colWidths = new List<int>();
+			private readonly List<int> _strips = new List<int>();
+
+			/// <summary>
+			/// The printed rows, and the first row index of each row page.
+			/// </summary>
+			private readonly List<int> _rows = new List<int>();
+			private readonly List<int> _rowPages = new List<int>();
+
+			/// <summary>
+			/// The bands of each page number, so that a band's bounds are asked once a page.
+			/// </summary>
+			private readonly Dictionary<int, Page> _bands = new Dictionary<int, Page>();
+
+			public readonly List<Page> Pages = new List<Page>();
+
+			public PageLayout(iGPrintManager manager, Drawing.Graphics g, Drawing.Rectangle bounds, int pageCount)
+			{
+				_manager = manager;
+				_grid = manager._printGrid;
+				_bounds = bounds;
+				_pageCount = pageCount;
+				_rowHeaderWidth = manager._printRowHeader ? _grid.RowHeader.Width : 0;
+
+				LayOutColumns();
+				LayOutRows(g);
+
+				int strips = _strips.Count, rowPages = _rowPages.Count;
+				for (int i = 0; i < strips * rowPages; i++)
+				{
+					Page page = GetBands(g, i + 1);
+					if (manager._printOrder == iGPrintOrder.DownRight)
+					{
+						page.Strip = i / rowPages;
+						page.RowPage = i % rowPages;
+					}
+					else
+					{
+						page.Strip = i % strips;
+						page.RowPage = i / strips;
+					}
+					Pages.Add(page);
+				}
+
+				// The document footer goes under the grid on the last page, or on a page of its own
+				// where it doesn't fit there.
+				Page last = Pages[Pages.Count - 1];
+				int y = last.GridTop + _grid.Header.Height + RowsHeight(last.RowPage);
+				last.DocumentFooter = GetBandBounds(g, manager._documentFooter, manager.DocumentFooterBandBoundsRequested, y, last.Number, false);
+				if (last.DocumentFooter.Bottom > last.PageFooter.Top)
+				{
+					last.DocumentFooter = Drawing.Rectangle.Empty;
+					Page page = GetBands(g, last.Number + 1);
+					page.DocumentFooter = GetBandBounds(g, manager._documentFooter, manager.DocumentFooterBandBoundsRequested, page.GridTop, page.Number, false);
+					Pages.Add(page);
+				}
+			}
+
+			private void LayOutColumns()
+			{
+				for (int i = 0; i < _grid.Cols.Count; i++)
+				{
+					if (!_grid.Cols[i].Visible)
+						continue;
+					iGFilterColEventArgs e = new iGFilterColEventArgs(_grid, i);
+					if (_manager.BeforeColumnPrint != null)
+						_manager.BeforeColumnPrint(_manager, e);
+					if (e.PrintCol)
+						_cols.Add(i);
+				}
+
+				int width = _bounds.Width - _rowHeaderWidth;
+				int total = 0;
+				foreach (int col in _cols)
+					total += _grid.Cols[col].Width;
+
+				// Each strip holds the columns that fit a page's width; a column wider than the
+				// page has a strip of its own.
+				int x = 0;
+				for (int i = 0; i < _cols.Count; i++)
+				{
+					int w = _grid.Cols[_cols[i]].Width;
+					if (_manager._fitColumnsToPage && total > 0)
+						w = w * width / total;
+					if (i == 0 || (!_manager._fitColumnsToPage && x + w > width))
+					{
+						_strips.Add(i);
+						x = 0;
+					}
+					_colWidths.Add(w);
+					x += w;
+				}
+				if (_strips.Count == 0)
+					_strips.Add(0);
+			}
+
+			private void LayOutRows(Drawing.Graphics g)
+			{
+				for (int i = 0; i < _grid.Rows.Count; i++)
+				{
+					if (!_grid.Rows[i].Visible)
+						continue;
+					iGFilterRowEventArgs e = new iGFilterRowEventArgs(_grid, i);
+					if (_manager.BeforeRowPrint != null)
+						_manager.BeforeRowPrint(_manager, e);
+					if (e.PrintRow)
+						_rows.Add(i);
+				}
+
+				_rowPages.Add(0);
+				int height = RowSpace(g, 0), y = 0;
+				for (int i = 0; i < _rows.Count; i++)
+				{
+					int h = _grid.Rows[_rows[i]].Height;
+					if (i > _rowPages[_rowPages.Count - 1] && (y + h > height || RequestPageBreak(_rows[i])))
+					{
+						_rowPages.Add(i);
+						height = RowSpace(g, _rowPages.Count - 1);
+						y = 0;
+					}
+					y += h;
+				}
+			}
+
+			private bool RequestPageBreak(int rowIndex)
+			{
+				iGRequestPageBreakEventArgs e = new iGRequestPageBreakEventArgs(_grid, rowIndex);
+				if (_manager.BeforeRowPageBreak != null)
+					_manager.BeforeRowPageBreak(_manager, e);
+				return e.PrintRowOnNextPage;
+			}
+
+			/// <summary>
+			/// The height left for the rows of a row page, on the page where its first strip prints.
+			/// </summary>
+			private int RowSpace(Drawing.Graphics g, int rowPage)
+			{
+				int number = _manager._printOrder == iGPrintOrder.DownRight ? rowPage + 1 : rowPage * _strips.Count + 1;
+				Page page = GetBands(g, number);
+				return page.PageFooter.Top - page.GridTop - _grid.Header.Height;
+			}
+
+			private int RowsHeight(int rowPage)
+			{
+				int end = rowPage + 1 < _rowPages.Count ? _rowPages[rowPage + 1] : _rows.Count;
+				int h = 0;
+				for (int i = _rowPages[rowPage]; i < end; i++)
+					h += _grid.Rows[_rows[i]].Height;
+				return h;
+			}
+
+			/// <summary>
+			/// The page header and footer of a page, and the document header on the first one.
+			/// </summary>
+			private Page GetBands(Drawing.Graphics g, int number)
+			{
+				Page page;
+				if (_bands.TryGetValue(number, out page))
+					return page;
+
+				page = new Page();
+				page.Number = number;
+				page.PageHeader = GetBandBounds(g, _manager._pageHeader, _manager.PageHeaderBandBoundsRequested, _bounds.Top, number, false);
+				page.GridTop = page.PageHeader.Bottom;
+				if (number == 1)
+				{
+					page.DocumentHeader = GetBandBounds(g, _manager._documentHeader, _manager.DocumentHeaderBandBoundsRequested, page.GridTop, number, false);
+					page.GridTop = page.DocumentHeader.Bottom;
+				}
+				page.PageFooter = GetBandBounds(g, _manager._pageFooter, _manager.PageFooterBandBoundsRequested, _bounds.Bottom, number, true);
+				_bands.Add(number, page);
+				return page;
+			}
+
+			/// <summary>
+			/// The band's rectangle at y (its bottom at y where atBottom): the margin width less the
+			/// indent's sides, as high as its tallest section's text with the indent's top and
+			/// bottom, or no height without text. The bounds event may change it.
+			/// </summary>
+			private Drawing.Rectangle GetBandBounds(Drawing.Graphics g, iGPageBand band, iGCustomDrawPageBandGetBoundsEventHandler handler, int y, int number, bool atBottom)
+			{
+				int height = 0;
+				foreach (iGPageBandSection section in new iGPageBandSection[] { band.LeftSection, band.MiddleSection, band.RightSection })
+				{
+					string text = section.FormatText(number, _pageCount);
+					if (text != null)
+						height = Math.Max(height, (int)Math.Ceiling(g.MeasureString(text, section.Font ?? _grid.Font).Height));
+				}
+				iGIndent indent = band.Indent;
+				if (height > 0)
+					height += indent.Top + indent.Bottom;
+
+				Drawing.Rectangle bounds = new Drawing.Rectangle(_bounds.Left + indent.Left, atBottom ? y - height : y, _bounds.Width - indent.Left - indent.Right, height);
+				iGCustomDrawPageBandGetBoundsEventArgs e = new iGCustomDrawPageBandGetBoundsEventArgs(g, bounds, number, _pageCount);
+				if (handler != null)
+					handler(_manager, e);
+				return e.Bounds;
+			}
+
+			public void Draw(Drawing.Graphics g, int index)
+			{
+				Page page = Pages[index];
+				DrawBand(g, _manager._pageHeader, _manager.BeforeDrawPageHeader, page.PageHeader, page.Number);
+				if (page.Number == 1)
+					DrawBand(g, _manager._documentHeader, _manager.BeforeDrawDocumentHeader, page.DocumentHeader, page.Number);
+				if (page.RowPage >= 0)
+					DrawGrid(g, page);
+				if (index == Pages.Count - 1)
+					DrawBand(g, _manager._documentFooter, _manager.BeforeDrawDocumentFooter, page.DocumentFooter, page.Number);
+				DrawBand(g, _manager._pageFooter, _manager.BeforeDrawPageFooter, page.PageFooter, page.Number);
+			}
+
+			private void DrawBand(Drawing.Graphics g, iGPageBand band, iGCustomDrawPageBandEventHandler handler, Drawing.Rectangle bounds, int number)
+			{
+				iGCustomDrawPageBandEventArgs e = new iGCustomDrawPageBandEventArgs(g, bounds, number, _pageCount);
+				if (handler != null)
+					handler(_manager, e);
+				if (!e.DoDefault)
+					return;
+
+				Drawing.Rectangle textBounds = new Drawing.Rectangle(bounds.Left, bounds.Top + band.Indent.Top, bounds.Width, bounds.Height - band.Indent.Top - band.Indent.Bottom);
+				DrawSection(g, band.LeftSection, textBounds, number, Drawing.StringAlignment.Near);
+				DrawSection(g, band.MiddleSection, textBounds, number, Drawing.StringAlignment.Center);
+				DrawSection(g, band.RightSection, textBounds, number, Drawing.StringAlignment.Far);
+			}
+
+			private void DrawSection(Drawing.Graphics g, iGPageBandSection section, Drawing.Rectangle bounds, int number, Drawing.StringAlignment alignment)
+			{
+				string text = section.FormatText(number, _pageCount);
+				if (text == null)
+					return;
+				using (Drawing.StringFormat format = new Drawing.StringFormat())
+				{
+					format.Alignment = alignment;
+					DrawText(g, text, section.Font ?? _grid.Font, Drawing.Color.Black, bounds, format);
+				}
+			}
+
+			/// <summary>
+			/// Fills the text's outline, clipped to bounds: Mono's printer Graphics places
+			/// DrawString's text in points instead of the page unit.
+			/// </summary>
+			private static void DrawText(Drawing.Graphics g, string text, Drawing.Font font, Drawing.Color color, Drawing.Rectangle bounds, Drawing.StringFormat format)
+			{
+				using (GraphicsPath path = new GraphicsPath())
+				using (Drawing.SolidBrush brush = new Drawing.SolidBrush(color))
+				{
+					path.AddString(text, font.FontFamily, (int)font.Style, font.SizeInPoints * 100 / 72, bounds, format);
+					GraphicsState state = g.Save();
+					g.SetClip(bounds);
+					g.FillPath(brush, path);
+					g.Restore(state);
+				}
+			}
+
+			/// <summary>
+			/// The column headers, then the rows of the page's row page, in the columns of its strip.
+			/// </summary>
+			private void DrawGrid(Drawing.Graphics g, Page page)
+			{
+				int firstCol = _strips[page.Strip];
+				int endCol = page.Strip + 1 < _strips.Count ? _strips[page.Strip + 1] : _cols.Count;
+				int firstRow = _rowPages[page.RowPage];
+				int endRow = page.RowPage + 1 < _rowPages.Count ? _rowPages[page.RowPage + 1] : _rows.Count;
+				Drawing.Color lineColor = _manager.GridLineColor.IsEmpty ? _grid.GridLineColor : _manager.GridLineColor;
+
+				using (Drawing.Pen pen = new Drawing.Pen(lineColor))
+				using (Drawing.StringFormat format = new Drawing.StringFormat())
+				{
+					format.LineAlignment = Drawing.StringAlignment.Center;
+					format.Trimming = Drawing.StringTrimming.EllipsisCharacter;
+					format.FormatFlags = Drawing.StringFormatFlags.NoWrap;
+
+					int y = page.GridTop;
+					int x = _bounds.Left + _rowHeaderWidth;
+					if (_rowHeaderWidth > 0)
+						g.DrawRectangle(pen, _bounds.Left, y, _rowHeaderWidth, _grid.Header.Height);
+					for (int c = firstCol; c < endCol; c++)
+					{
+						Drawing.Rectangle cell = new Drawing.Rectangle(x, y, _colWidths[c], _grid.Header.Height);
+						if (_grid.Cols[_cols[c]].Text != null)
+							DrawText(g, _grid.Cols[_cols[c]].Text, _grid.Font, Drawing.Color.Black, Drawing.Rectangle.Inflate(cell, -2, 0), format);
+						g.DrawRectangle(pen, cell);
+						x += _colWidths[c];
+					}
+					y += _grid.Header.Height;
+
+					for (int r = firstRow; r < endRow; r++)
+					{
+						int rowIndex = _rows[r];
+						int h = _grid.Rows[rowIndex].Height;
+						x = _bounds.Left;
+						if (_rowHeaderWidth > 0)
+						{
+							g.DrawRectangle(pen, x, y, _rowHeaderWidth, h);
+							x += _rowHeaderWidth;
+						}
+						for (int c = firstCol; c < endCol; c++)
+						{
+							Drawing.Rectangle bounds = new Drawing.Rectangle(x, y, _colWidths[c], h);
+							iGCell cell = _grid.Cells[rowIndex, _cols[c]];
+							if (cell.Value != null)
+								DrawText(g, cell.Value.ToString(), cell.Font ?? _grid.Font, cell.ForeColor.IsEmpty ? _grid.ForeColor : cell.ForeColor, Drawing.Rectangle.Inflate(bounds, -2, 0), format);
+							g.DrawRectangle(pen, bounds);
+							x += _colWidths[c];
+						}
+						y += h;
+					}
+				}
+			}
+		}
+
+		#endregion // Printing
+
 		#region Page Setup
 
 		/// <summary>
