@@ -597,7 +597,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 				// The document footer goes under the grid on the last page, or on a page of its own
 				// where it doesn't fit there.
 				Page last = Pages[Pages.Count - 1];
-				int y = last.GridTop + _grid.Header.Height + RowsHeight(last.RowPage);
+				int y = last.GridTop + GroupBoxHeight(last.Number) + _grid.Header.Height + RowsHeight(last.RowPage);
 				last.DocumentFooter = GetBandBounds(g, manager._documentFooter, manager.DocumentFooterBandBoundsRequested, y, last.Number, false);
 				if (last.DocumentFooter.Bottom > last.PageFooter.Top)
 				{
@@ -648,9 +648,17 @@ namespace EvteRio.Windows.iGridLib.Printing
 
 			private void LayOutRows(Drawing.Graphics g)
 			{
+				// Rows deeper than collapsedLevel are inside a collapsed group or tree node.
+				int collapsedLevel = int.MaxValue;
 				for (int i = 0; i < _grid.Rows.Count; i++)
 				{
-					if (!_grid.Rows[i].Visible)
+					iGRow row = _grid.Rows[i];
+					if (row.Level <= collapsedLevel)
+						collapsedLevel = int.MaxValue;
+					bool collapsed = row.Level > collapsedLevel;
+					if (!collapsed && !row.Expanded)
+						collapsedLevel = row.Level;
+					if (!row.Visible || (collapsed && !_manager._printGroupsExpanded))
 						continue;
 					iGFilterRowEventArgs e = new iGFilterRowEventArgs(_grid, i);
 					if (_manager.BeforeRowPrint != null)
@@ -689,7 +697,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 			{
 				int number = _manager._printOrder == iGPrintOrder.DownRight ? rowPage + 1 : rowPage * _strips.Count + 1;
 				Page page = GetBands(g, number);
-				return page.PageFooter.Top - page.GridTop - _grid.Header.Height;
+				return page.PageFooter.Top - page.GridTop - GroupBoxHeight(number) - _grid.Header.Height;
 			}
 
 			private int RowsHeight(int rowPage)
@@ -806,7 +814,41 @@ namespace EvteRio.Windows.iGridLib.Printing
 			}
 
 			/// <summary>
-			/// The column headers, then the rows of the page's row page, in the columns of its strip.
+			/// The group box strip above the column headers, where the grid shows one and the
+			/// GroupBox setting prints it on this page.
+			/// </summary>
+			private int GroupBoxHeight(int number)
+			{
+				iGPrintGroupBox setting = _manager._groupBox;
+				if (!_grid.GroupBox.Visible || _grid.GroupBox.Cols.Count == 0 || setting == iGPrintGroupBox.Never || (setting == iGPrintGroupBox.OnFirstPage && number != 1))
+					return 0;
+				return _grid.Header.Height + 2 * GroupBoxGap;
+			}
+
+			private bool HasOption(iGPrintingOptions option)
+			{
+				return (_manager._printingOptions & option) != 0;
+			}
+
+			private bool HasControl(iGPrintCellControls control)
+			{
+				return (_manager._printCellControls & control) != 0;
+			}
+
+			/// <summary>
+			/// The grid lines, the tree lines and the text layout of the page being drawn.
+			/// </summary>
+			private Drawing.Pen _gridPen;
+			private Drawing.Pen _treePen;
+			private Drawing.StringFormat _format;
+
+			private const int GroupBoxGap = 4;
+			private const int TreeIndent = 16;
+			private const int ButtonWidth = 16;
+
+			/// <summary>
+			/// The group box, the column headers, then the rows of the page's row page, in the
+			/// columns of its strip, and the outline round them.
 			/// </summary>
 			private void DrawGrid(Drawing.Graphics g, Page page)
 			{
@@ -814,51 +856,234 @@ namespace EvteRio.Windows.iGridLib.Printing
 				int endCol = page.Strip + 1 < _strips.Count ? _strips[page.Strip + 1] : _cols.Count;
 				int firstRow = _rowPages[page.RowPage];
 				int endRow = page.RowPage + 1 < _rowPages.Count ? _rowPages[page.RowPage + 1] : _rows.Count;
-				Drawing.Color lineColor = _manager.GridLineColor.IsEmpty ? _grid.GridLineColor : _manager.GridLineColor;
+				int width = _rowHeaderWidth;
+				for (int c = firstCol; c < endCol; c++)
+					width += _colWidths[c];
 
-				using (Drawing.Pen pen = new Drawing.Pen(lineColor))
-				using (Drawing.StringFormat format = new Drawing.StringFormat())
+				using (_gridPen = new Drawing.Pen(_manager.GridLineColor.IsEmpty ? _grid.GridLineColor : _manager.GridLineColor))
+				using (_treePen = new Drawing.Pen(_manager.TreeLineColor.IsEmpty ? _grid.TreeLineColor : _manager.TreeLineColor))
+				using (_format = new Drawing.StringFormat())
 				{
-					format.LineAlignment = Drawing.StringAlignment.Center;
-					format.Trimming = Drawing.StringTrimming.EllipsisCharacter;
-					format.FormatFlags = Drawing.StringFormatFlags.NoWrap;
+					_format.LineAlignment = Drawing.StringAlignment.Center;
+					_format.FormatFlags = Drawing.StringFormatFlags.NoWrap;
 
-					int y = page.GridTop;
-					int x = _bounds.Left + _rowHeaderWidth;
+					int top = page.GridTop + GroupBoxHeight(page.Number);
+					if (top > page.GridTop)
+						DrawGroupBox(g, page.GridTop);
+
+					int x = _bounds.Left;
+					int y = top;
+					bool fill = HasOption(iGPrintingOptions.FillColHdrBackground), raised = HasOption(iGPrintingOptions.DrawSystemStyledHeader);
 					if (_rowHeaderWidth > 0)
-						g.DrawRectangle(pen, _bounds.Left, y, _rowHeaderWidth, _grid.Header.Height);
+						DrawHeaderCell(g, new Drawing.Rectangle(x, y, _rowHeaderWidth, _grid.Header.Height), null, iGSortOrder.None, _grid.Header.BackColor, fill, raised);
+					x += _rowHeaderWidth;
 					for (int c = firstCol; c < endCol; c++)
 					{
-						Drawing.Rectangle cell = new Drawing.Rectangle(x, y, _colWidths[c], _grid.Header.Height);
-						if (_grid.Cols[_cols[c]].Text != null)
-							DrawText(g, _grid.Cols[_cols[c]].Text, _grid.Font, Drawing.Color.Black, Drawing.Rectangle.Inflate(cell, -2, 0), format);
-						g.DrawRectangle(pen, cell);
+						iGCol col = _grid.Cols[_cols[c]];
+						DrawHeaderCell(g, new Drawing.Rectangle(x, y, _colWidths[c], _grid.Header.Height), col.Text, col.SortOrder, _grid.Header.BackColor, fill, raised);
 						x += _colWidths[c];
 					}
 					y += _grid.Header.Height;
 
 					for (int r = firstRow; r < endRow; r++)
 					{
-						int rowIndex = _rows[r];
-						int h = _grid.Rows[rowIndex].Height;
+						iGRow row = _grid.Rows[_rows[r]];
 						x = _bounds.Left;
 						if (_rowHeaderWidth > 0)
+							DrawHeaderCell(g, new Drawing.Rectangle(x, y, _rowHeaderWidth, row.Height), null, iGSortOrder.None, _grid.RowHeader.BackColor,
+								HasOption(iGPrintingOptions.FillRowHdrBackground), HasOption(iGPrintingOptions.DrawSystemStyledRowHeader));
+						x += _rowHeaderWidth;
+						if (row.Type == iGRowType.GroupRow)
+							DrawGroupRow(g, new Drawing.Rectangle(x, y, width - _rowHeaderWidth, row.Height), _rows[r]);
+						else
 						{
-							g.DrawRectangle(pen, x, y, _rowHeaderWidth, h);
-							x += _rowHeaderWidth;
+							for (int c = firstCol; c < endCol; c++)
+							{
+								DrawCell(g, new Drawing.Rectangle(x, y, _colWidths[c], row.Height), r, _cols[c]);
+								x += _colWidths[c];
+							}
 						}
-						for (int c = firstCol; c < endCol; c++)
-						{
-							Drawing.Rectangle bounds = new Drawing.Rectangle(x, y, _colWidths[c], h);
-							iGCell cell = _grid.Cells[rowIndex, _cols[c]];
-							if (cell.Value != null)
-								DrawText(g, cell.Value.ToString(), cell.Font ?? _grid.Font, cell.ForeColor.IsEmpty ? _grid.ForeColor : cell.ForeColor, Drawing.Rectangle.Inflate(bounds, -2, 0), format);
-							g.DrawRectangle(pen, bounds);
-							x += _colWidths[c];
-						}
-						y += h;
+						y += row.Height;
+					}
+
+					if (!_manager.OutlineColor.IsEmpty)
+					{
+						using (Drawing.Pen pen = new Drawing.Pen(_manager.OutlineColor, 100f / 72))
+							g.DrawRectangle(pen, _bounds.Left, top, width, y - top);
 					}
 				}
+			}
+
+			/// <summary>
+			/// A box for each grouped column's header text, in a strip at y.
+			/// </summary>
+			private void DrawGroupBox(Drawing.Graphics g, int y)
+			{
+				int x = _bounds.Left + GroupBoxGap;
+				foreach (iGCol col in _grid.GroupBox.Cols)
+				{
+					int w = (int)Math.Ceiling(g.MeasureString(col.Text ?? "", _grid.Font).Width) + 4 * GroupBoxGap;
+					DrawHeaderCell(g, new Drawing.Rectangle(x, y + GroupBoxGap, w, _grid.Header.Height), col.Text, col.SortOrder, _grid.Header.BackColor,
+						HasOption(iGPrintingOptions.FillColHdrBackground), HasOption(iGPrintingOptions.DrawSystemStyledHeader));
+					x += w + GroupBoxGap;
+				}
+			}
+
+			/// <summary>
+			/// A column or row header cell: filled with its back colour or left the paper's, raised
+			/// with shades of that colour or framed by the grid lines, with a sort triangle where
+			/// SystemSortInfo asks.
+			/// </summary>
+			private void DrawHeaderCell(Drawing.Graphics g, Drawing.Rectangle bounds, string text, iGSortOrder sortOrder, Drawing.Color backColor, bool fill, bool raised)
+			{
+				if (fill)
+				{
+					using (Drawing.SolidBrush brush = new Drawing.SolidBrush(backColor))
+						g.FillRectangle(brush, bounds);
+				}
+				if (raised)
+					DrawRaisedEdges(g, bounds, backColor);
+				else
+					g.DrawRectangle(_gridPen, bounds);
+
+				Drawing.Rectangle textBounds = Drawing.Rectangle.Inflate(bounds, -2, 0);
+				if (sortOrder != iGSortOrder.None && HasOption(iGPrintingOptions.SystemSortInfo))
+				{
+					int cx = bounds.Right - 8, cy = bounds.Top + bounds.Height / 2;
+					int dy = sortOrder == iGSortOrder.Ascending ? -3 : 3;
+					using (Drawing.SolidBrush brush = new Drawing.SolidBrush(ColorShades.GetDarkerColor(backColor)))
+						g.FillPolygon(brush, new Drawing.Point[] { new Drawing.Point(cx - 4, cy - dy), new Drawing.Point(cx + 4, cy - dy), new Drawing.Point(cx, cy + dy) });
+					textBounds.Width -= 12;
+				}
+				if (text != null)
+					DrawText(g, text, _grid.Font, _grid.ForeColor, textBounds, _format);
+			}
+
+			/// <summary>
+			/// Light top and left edges and dark bottom and right ones, from shades of the colour.
+			/// </summary>
+			private static void DrawRaisedEdges(Drawing.Graphics g, Drawing.Rectangle bounds, Drawing.Color color)
+			{
+				using (Drawing.Pen light = new Drawing.Pen(ColorShades.GetLighterColor(color)))
+				using (Drawing.Pen dark = new Drawing.Pen(ColorShades.GetDarkColor(color)))
+				{
+					g.DrawLine(light, bounds.Left, bounds.Top, bounds.Right - 1, bounds.Top);
+					g.DrawLine(light, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom - 1);
+					g.DrawLine(dark, bounds.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
+					g.DrawLine(dark, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom - 1);
+				}
+			}
+
+			/// <summary>
+			/// A group row: its text across the row, after its level's indent and its expand button.
+			/// </summary>
+			private void DrawGroupRow(Drawing.Graphics g, Drawing.Rectangle bounds, int rowIndex)
+			{
+				iGRow row = _grid.Rows[rowIndex];
+				if (HasOption(iGPrintingOptions.FillGroupRowBackground))
+				{
+					using (Drawing.SolidBrush brush = new Drawing.SolidBrush(_grid.GroupRowBackColor))
+						g.FillRectangle(brush, bounds);
+				}
+				Drawing.Rectangle content = Drawing.Rectangle.Inflate(bounds, -2, 0);
+				content = DrawTreeButton(g, content, row);
+
+				for (int c = 0; c < _grid.Cols.Count; c++)
+				{
+					object value = _grid.Cells[rowIndex, c].Value;
+					if (value != null)
+					{
+						DrawText(g, value.ToString(), _grid.Font, _grid.ForeColor, content, _format);
+						break;
+					}
+				}
+				g.DrawRectangle(_gridPen, bounds);
+			}
+
+			/// <summary>
+			/// Indents the content by the row's level and draws its expand button (+ or -) where the
+			/// row has one and TreeButton prints it; returns what is left for the text.
+			/// </summary>
+			private Drawing.Rectangle DrawTreeButton(Drawing.Graphics g, Drawing.Rectangle content, iGRow row)
+			{
+				int indent = row.Level * TreeIndent;
+				if (row.TreeButton && HasControl(iGPrintCellControls.TreeButton))
+				{
+					int cx = content.Left + indent + TreeIndent / 2, cy = content.Top + content.Height / 2;
+					g.FillRectangle(Drawing.Brushes.White, cx - 4, cy - 4, 8, 8);
+					g.DrawRectangle(_treePen, cx - 4, cy - 4, 8, 8);
+					g.DrawLine(Drawing.Pens.Black, cx - 2, cy, cx + 2, cy);
+					if (!row.Expanded && !_manager._printGroupsExpanded)
+						g.DrawLine(Drawing.Pens.Black, cx, cy - 2, cx, cy + 2);
+					indent += TreeIndent;
+				}
+				return new Drawing.Rectangle(content.Left + indent, content.Top, content.Width - indent, content.Height);
+			}
+
+			/// <summary>
+			/// A cell: its back colour, the tree in the tree column, its buttons at the right, then
+			/// its check box or text in what is left.
+			/// </summary>
+			private void DrawCell(Drawing.Graphics g, Drawing.Rectangle bounds, int r, int colIndex)
+			{
+				int rowIndex = _rows[r];
+				iGRow row = _grid.Rows[rowIndex];
+				iGCell cell = _grid.Cells[rowIndex, colIndex];
+				if (HasOption(iGPrintingOptions.FillCellBackground))
+				{
+					using (Drawing.SolidBrush brush = new Drawing.SolidBrush(cell.BackColor.IsEmpty ? _grid.BackColor : cell.BackColor))
+						g.FillRectangle(brush, bounds);
+				}
+
+				Drawing.Rectangle content = Drawing.Rectangle.Inflate(bounds, -2, 0);
+				if (_grid.TreeCol == _grid.Cols[colIndex])
+				{
+					// The tree line comes from the parent's button to the row, and goes on down
+					// where the next printed row is as deep.
+					if (row.Level > 0)
+					{
+						int lx = content.Left + (row.Level - 1) * TreeIndent + TreeIndent / 2, cy = bounds.Top + bounds.Height / 2;
+						bool goesOn = r + 1 < _rows.Count && _grid.Rows[_rows[r + 1]].Level >= row.Level;
+						g.DrawLine(_treePen, lx, bounds.Top, lx, goesOn ? bounds.Bottom : cy);
+						g.DrawLine(_treePen, lx, cy, lx + TreeIndent / 2, cy);
+					}
+					content = DrawTreeButton(g, content, row);
+				}
+				if (cell.ComboButton && HasControl(iGPrintCellControls.ComboButton))
+				{
+					content.Width -= ButtonWidth;
+					Drawing.Rectangle button = new Drawing.Rectangle(content.Right, bounds.Top + 1, ButtonWidth, bounds.Height - 2);
+					g.FillRectangle(Drawing.SystemBrushes.Control, button);
+					DrawRaisedEdges(g, button, Drawing.SystemColors.Control);
+					int cx = button.Left + button.Width / 2, cy = button.Top + button.Height / 2;
+					g.FillPolygon(Drawing.Brushes.Black, new Drawing.Point[] { new Drawing.Point(cx - 4, cy - 2), new Drawing.Point(cx + 4, cy - 2), new Drawing.Point(cx, cy + 2) });
+				}
+				if (cell.EllipsisButton && HasControl(iGPrintCellControls.EllipsisButton))
+				{
+					content.Width -= ButtonWidth;
+					Drawing.Rectangle button = new Drawing.Rectangle(content.Right, bounds.Top + 1, ButtonWidth, bounds.Height - 2);
+					g.FillRectangle(Drawing.SystemBrushes.Control, button);
+					DrawRaisedEdges(g, button, Drawing.SystemColors.Control);
+					int cy = button.Top + button.Height / 2;
+					for (int i = 0; i < 3; i++)
+						g.FillRectangle(Drawing.Brushes.Black, button.Left + 4 + 3 * i, cy, 2, 2);
+				}
+
+				if (cell.Value is bool)
+				{
+					Drawing.Rectangle box = new Drawing.Rectangle(content.Left, content.Top + (content.Height - 13) / 2, 13, 13);
+					if (HasOption(iGPrintingOptions.SystemCheckBox))
+						WinF.ControlPaint.DrawCheckBox(g, box, (bool)cell.Value ? WinF.ButtonState.Checked : WinF.ButtonState.Normal);
+					else
+					{
+						g.DrawRectangle(Drawing.Pens.Black, box);
+						if ((bool)cell.Value)
+							g.DrawLines(Drawing.Pens.Black, new Drawing.Point[] { new Drawing.Point(box.Left + 3, box.Top + 6), new Drawing.Point(box.Left + 5, box.Top + 9), new Drawing.Point(box.Left + 10, box.Top + 3) });
+					}
+				}
+				else if (cell.Value != null)
+					DrawText(g, cell.Value.ToString(), cell.Font ?? _grid.Font, cell.ForeColor.IsEmpty ? _grid.ForeColor : cell.ForeColor, content, _format);
+				g.DrawRectangle(_gridPen, bounds);
 			}
 		}
 

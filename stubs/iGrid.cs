@@ -14,11 +14,16 @@ namespace EvteRio.Windows.iGridLib
 		private readonly iGCellCollection _cells;
 		private readonly iGHeader _header = new iGHeader();
 		private readonly iGRowHeader _rowHeader = new iGRowHeader();
+		private readonly iGGroupBox _groupBox = new iGGroupBox();
 		private Color _gridLineColor = SystemColors.ControlDark;
+		private Color _treeLineColor = SystemColors.ControlDark;
+		private Color _groupRowBackColor = SystemColors.ControlLight;
+		private iGCol _treeCol;
 
 		public iGrid()
 		{
 			_cells = new iGCellCollection(_rows);
+			BackColor = SystemColors.Window;
 		}
 
 		public iGColCollection Cols
@@ -51,6 +56,54 @@ namespace EvteRio.Windows.iGridLib
 			get { return _gridLineColor; }
 			set { _gridLineColor = value; }
 		}
+
+		public Color TreeLineColor
+		{
+			get { return _treeLineColor; }
+			set { _treeLineColor = value; }
+		}
+
+		public Color GroupRowBackColor
+		{
+			get { return _groupRowBackColor; }
+			set { _groupRowBackColor = value; }
+		}
+
+		/// <summary>
+		/// The column that holds the tree, or null.
+		/// </summary>
+		public iGCol TreeCol
+		{
+			get { return _treeCol; }
+			set { _treeCol = value; }
+		}
+
+		public iGGroupBox GroupBox
+		{
+			get { return _groupBox; }
+		}
+	}
+
+	public enum iGSortOrder
+	{
+		None,
+		Ascending,
+		Descending
+	}
+
+	public enum iGRowType
+	{
+		Normal,
+		GroupRow
+	}
+
+	/// <summary>
+	/// The strip above the column headers that shows the grouped columns.
+	/// </summary>
+	public class iGGroupBox
+	{
+		public bool Visible;
+		public readonly List<iGCol> Cols = new List<iGCol>();
 	}
 
 	public class iGCol
@@ -58,6 +111,7 @@ namespace EvteRio.Windows.iGridLib
 		public string Text;
 		public int Width = 80;
 		public bool Visible = true;
+		public iGSortOrder SortOrder = iGSortOrder.None;
 	}
 
 	public class iGColCollection : Collection<iGCol>
@@ -72,10 +126,18 @@ namespace EvteRio.Windows.iGridLib
 		}
 	}
 
+	/// <summary>
+	/// A row's tree level makes the rows after it that are deeper its children, shown while it is
+	/// expanded. A group row shows its cells' text across the row.
+	/// </summary>
 	public class iGRow
 	{
 		public int Height = 20;
 		public bool Visible = true;
+		public iGRowType Type = iGRowType.Normal;
+		public int Level;
+		public bool Expanded = true;
+		public bool TreeButton;
 
 		internal readonly List<iGCell> Cells = new List<iGCell>();
 	}
@@ -91,7 +153,8 @@ namespace EvteRio.Windows.iGridLib
 	}
 
 	/// <summary>
-	/// A cell's value is shown as text. Empty colours and a null font mean the grid's own.
+	/// A cell's value is shown as text, a bool one as a check box. Empty colours and a null font
+	/// mean the grid's own.
 	/// </summary>
 	public class iGCell
 	{
@@ -99,6 +162,8 @@ namespace EvteRio.Windows.iGridLib
 		public Font Font;
 		public Color ForeColor = Color.Empty;
 		public Color BackColor = Color.Empty;
+		public bool EllipsisButton;
+		public bool ComboButton;
 	}
 
 	public class iGCellCollection
@@ -125,10 +190,12 @@ namespace EvteRio.Windows.iGridLib
 	public class iGHeader
 	{
 		public int Height = 20;
+		public Color BackColor = SystemColors.Control;
 	}
 
 	public class iGRowHeader
 	{
 		public int Width = 20;
+		public Color BackColor = SystemColors.Control;
 	}
 }
