@@ -1021,6 +1021,18 @@ namespace EvteRio.Windows.iGridLib.Printing
 			}
 
 			/// <summary>
+			/// A raised button at the right of the content, which it takes from it.
+			/// </summary>
+			private static Drawing.Rectangle DrawCellButton(Drawing.Graphics g, ref Drawing.Rectangle content, Drawing.Rectangle bounds)
+			{
+				content.Width -= ButtonWidth;
+				Drawing.Rectangle button = new Drawing.Rectangle(content.Right, bounds.Top + 1, ButtonWidth, bounds.Height - 2);
+				g.FillRectangle(Drawing.SystemBrushes.Control, button);
+				DrawRaisedEdges(g, button, Drawing.SystemColors.Control);
+				return button;
+			}
+
+			/// <summary>
 			/// A cell: its back colour, the tree in the tree column, its buttons at the right, then
 			/// its check box or text in what is left.
 			/// </summary>
@@ -1051,19 +1063,13 @@ namespace EvteRio.Windows.iGridLib.Printing
 				}
 				if (cell.ComboButton && HasControl(iGPrintCellControls.ComboButton))
 				{
-					content.Width -= ButtonWidth;
-					Drawing.Rectangle button = new Drawing.Rectangle(content.Right, bounds.Top + 1, ButtonWidth, bounds.Height - 2);
-					g.FillRectangle(Drawing.SystemBrushes.Control, button);
-					DrawRaisedEdges(g, button, Drawing.SystemColors.Control);
+					Drawing.Rectangle button = DrawCellButton(g, ref content, bounds);
 					int cx = button.Left + button.Width / 2, cy = button.Top + button.Height / 2;
 					g.FillPolygon(Drawing.Brushes.Black, new Drawing.Point[] { new Drawing.Point(cx - 4, cy - 2), new Drawing.Point(cx + 4, cy - 2), new Drawing.Point(cx, cy + 2) });
 				}
 				if (cell.EllipsisButton && HasControl(iGPrintCellControls.EllipsisButton))
 				{
-					content.Width -= ButtonWidth;
-					Drawing.Rectangle button = new Drawing.Rectangle(content.Right, bounds.Top + 1, ButtonWidth, bounds.Height - 2);
-					g.FillRectangle(Drawing.SystemBrushes.Control, button);
-					DrawRaisedEdges(g, button, Drawing.SystemColors.Control);
+					Drawing.Rectangle button = DrawCellButton(g, ref content, bounds);
 					int cy = button.Top + button.Height / 2;
 					for (int i = 0; i < 3; i++)
 						g.FillRectangle(Drawing.Brushes.Black, button.Left + 4 + 3 * i, cy, 2, 2);
