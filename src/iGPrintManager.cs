@@ -700,9 +700,17 @@ namespace EvteRio.Windows.iGridLib.Printing
 				return page.PageFooter.Top - page.GridTop - GroupBoxHeight(number) - _grid.Header.Height;
 			}
 
+			/// <summary>
+			/// The printed row index after the last one of a row page.
+			/// </summary>
+			private int RowPageEnd(int rowPage)
+			{
+				return rowPage + 1 < _rowPages.Count ? _rowPages[rowPage + 1] : _rows.Count;
+			}
+
 			private int RowsHeight(int rowPage)
 			{
-				int end = rowPage + 1 < _rowPages.Count ? _rowPages[rowPage + 1] : _rows.Count;
+				int end = RowPageEnd(rowPage);
 				int h = 0;
 				for (int i = _rowPages[rowPage]; i < end; i++)
 					h += _grid.Rows[_rows[i]].Height;
@@ -855,7 +863,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 				int firstCol = _strips[page.Strip];
 				int endCol = page.Strip + 1 < _strips.Count ? _strips[page.Strip + 1] : _cols.Count;
 				int firstRow = _rowPages[page.RowPage];
-				int endRow = page.RowPage + 1 < _rowPages.Count ? _rowPages[page.RowPage + 1] : _rows.Count;
+				int endRow = RowPageEnd(page.RowPage);
 				int width = _rowHeaderWidth;
 				for (int c = firstCol; c < endCol; c++)
 					width += _colWidths[c];
