@@ -472,9 +472,12 @@ namespace EvteRio.Windows.iGridLib.Printing
 			dlg.AllowSomePages = true;
 
 			PrintRange printRange = this.fDocument.PrinterSettings.PrintRange;
+			// Mono's dialog leaves its own controller on the document, which would send the next
+			// preview pass to the printer.
+			PrintController printController = this.fDocument.PrintController;
 			// The dialog opens with All pages selected whatever range was left from before. The
-			// caller's range is restored afterwards, whether the dialog is cancelled, accepted or
-			// throws.
+			// caller's range and controller are restored afterwards, whether the dialog is
+			// cancelled, accepted or throws.
 			this.fDocument.PrinterSettings.PrintRange = PrintRange.AllPages;
 			try
 			{
@@ -486,6 +489,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 			finally
 			{
 				this.fDocument.PrinterSettings.PrintRange = printRange;
+				this.fDocument.PrintController = printController;
 			}
 		}
 

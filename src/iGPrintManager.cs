@@ -476,7 +476,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		private int CountPages()
 		{
 			PageSettings settings = _document.DefaultPageSettings;
-			Drawing.Rectangle paper = settings.Bounds;
+			Drawing.Size paper = GetPaper(settings);
 			Margins m = settings.Margins;
 			Drawing.Rectangle bounds = new Drawing.Rectangle(m.Left, m.Top, paper.Width - m.Left - m.Right, paper.Height - m.Top - m.Bottom);
 			using (Drawing.Bitmap bitmap = new Drawing.Bitmap(1, 1))
@@ -1124,7 +1124,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		internal static bool AreMarginsOutOfPrintableArea(PrintDocument document)
 		{
 			PageSettings settings = document.DefaultPageSettings;
-			Drawing.Rectangle paper = settings.Bounds;
+			Drawing.Size paper = GetPaper(settings);
 			Drawing.RectangleF area = settings.PrintableArea;
 			if (area.Width <= 0 || area.Height <= 0)
 				area = new Drawing.RectangleF(0, 0, paper.Width, paper.Height);
@@ -1134,6 +1134,16 @@ namespace EvteRio.Windows.iGridLib.Printing
 			int bottom = paper.Height - m.Bottom;
 			return m.Left < area.Left || m.Top < area.Top || right > area.Right || bottom > area.Bottom ||
 				m.Left >= right || m.Top >= bottom;
+		}
+
+		/// <summary>
+		/// The paper, turned where the page is landscape. Bounds is not taken: under Mono it is
+		/// the area inside the margins.
+		/// </summary>
+		private static Drawing.Size GetPaper(PageSettings settings)
+		{
+			PaperSize size = settings.PaperSize;
+			return settings.Landscape ? new Drawing.Size(size.Height, size.Width) : new Drawing.Size(size.Width, size.Height);
 		}
 
 		/// <summary>

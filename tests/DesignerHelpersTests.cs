@@ -81,6 +81,7 @@ namespace EvteRio.Windows.iGridLib.Printing.Tests
 	{
 		[Theory]
 		[InlineData(100, 100, false)]
+		[InlineData(210, 210, false)]
 		[InlineData(900, 100, true)]
 		[InlineData(500, 400, true)]
 		public void MarginsOutOfPrintableArea(int left, int right, bool outside)

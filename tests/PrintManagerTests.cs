@@ -58,7 +58,7 @@ namespace EvteRio.Windows.iGridLib.Printing.Tests
 			};
 			timer.Start();
 
-			manager.PrintPreview(MakeGrid(3, 100));
+			manager.PrintPreview(MakeGrid(5, 100));
 
 			Assert.Equal(new[] { "/ 3", "1False", "2", "3False" }, seen);
 			Assert.Equal(3, manager.Document.PrinterSettings.MaximumPage);
