@@ -47,6 +47,20 @@ namespace EvteRio.Windows.iGridLib.Printing.Tests
 		}
 
 		[Fact]
+		public void BandsExpandInThePropertiesWindowToTheirSectionTexts()
+		{
+			iGPrintManager manager = new iGPrintManager();
+			PropertyDescriptor header = TypeDescriptor.GetProperties(manager)["PageHeader"];
+			PropertyDescriptorCollection sections = header.Converter.GetProperties(manager.PageHeader);
+			Assert.NotNull(sections["MiddleSection"]);
+			Assert.NotNull(sections["RightSection"]);
+
+			PropertyDescriptor left = sections["LeftSection"];
+			left.Converter.GetProperties(manager.PageHeader.LeftSection)["Text"].SetValue(manager.PageHeader.LeftSection, "Left head");
+			Assert.Equal("Left head", manager.PageHeader.LeftSection.Text);
+		}
+
+		[Fact]
 		public void IndentRefusesANegativeSide()
 		{
 			iGPageBand band = new iGPageBand(new iGIndent(0, 0, 0, 0));
