@@ -875,13 +875,13 @@ namespace EvteRio.Windows.iGridLib.Printing
 					_format.LineAlignment = Drawing.StringAlignment.Center;
 					_format.FormatFlags = Drawing.StringFormatFlags.NoWrap;
 
+					bool fill = HasOption(iGPrintingOptions.FillColHdrBackground), raised = HasOption(iGPrintingOptions.DrawSystemStyledHeader);
 					int top = page.GridTop + GroupBoxHeight(page.Number);
 					if (top > page.GridTop)
-						DrawGroupBox(g, page.GridTop);
+						DrawGroupBox(g, page.GridTop, fill, raised);
 
 					int x = _bounds.Left;
 					int y = top;
-					bool fill = HasOption(iGPrintingOptions.FillColHdrBackground), raised = HasOption(iGPrintingOptions.DrawSystemStyledHeader);
 					if (_rowHeaderWidth > 0)
 						DrawHeaderCell(g, new Drawing.Rectangle(x, y, _rowHeaderWidth, _grid.Header.Height), null, iGSortOrder.None, _grid.Header.BackColor, fill, raised);
 					x += _rowHeaderWidth;
@@ -923,16 +923,16 @@ namespace EvteRio.Windows.iGridLib.Printing
 			}
 
 			/// <summary>
-			/// A box for each grouped column's header text, in a strip at y.
+			/// A box for each grouped column's header text, in a strip at y, filled and raised as the
+			/// column headers are.
 			/// </summary>
-			private void DrawGroupBox(Drawing.Graphics g, int y)
+			private void DrawGroupBox(Drawing.Graphics g, int y, bool fill, bool raised)
 			{
 				int x = _bounds.Left + GroupBoxGap;
 				foreach (iGCol col in _grid.GroupBox.Cols)
 				{
 					int w = (int)Math.Ceiling(g.MeasureString(col.Text ?? "", _grid.Font).Width) + 4 * GroupBoxGap;
-					DrawHeaderCell(g, new Drawing.Rectangle(x, y + GroupBoxGap, w, _grid.Header.Height), col.Text, col.SortOrder, _grid.Header.BackColor,
-						HasOption(iGPrintingOptions.FillColHdrBackground), HasOption(iGPrintingOptions.DrawSystemStyledHeader));
+					DrawHeaderCell(g, new Drawing.Rectangle(x, y + GroupBoxGap, w, _grid.Header.Height), col.Text, col.SortOrder, _grid.Header.BackColor, fill, raised);
 					x += w + GroupBoxGap;
 				}
 			}
