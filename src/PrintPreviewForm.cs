@@ -166,7 +166,8 @@ namespace EvteRio.Windows.iGridLib.Printing
 			{
 				// Attaching the document is deferred to a timer tick outside the paint. Paint can
 				// fire again before the tick, so more than one timer may start. The null check in
-				// OnTimerTick makes only the first tick attach the document.
+				// OnTimerTick makes only the first tick attach the document; each timer ends on its
+				// first tick.
 				Timer t = new Timer();
 				t.Interval = 1;
 				t.Tick += new EventHandler(OnTimerTick);
@@ -177,7 +178,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		// event handlers
 		private void OnTimerTick(object sender, EventArgs e)
 		{
-			// A later tick finds the document already attached and does nothing.
+			// A later tick finds the document already attached and only stops its timer.
 			if (this.fPrintPreviewControl.Document == null)
 			{
 				// The count restarts from zero each time the preview regenerates, for example
@@ -193,10 +194,10 @@ namespace EvteRio.Windows.iGridLib.Printing
 				// This forces page generation now, so the page count and the "of N" label follow
 				// promptly.
 				this.fPrintPreviewControl.InvalidatePreview();
-
-				Timer t = sender as Timer;
-				t.Dispose();
 			}
+
+			Timer t = sender as Timer;
+			t.Dispose();
 		}
 
 		// event handlers
