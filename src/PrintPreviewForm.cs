@@ -523,10 +523,10 @@ namespace EvteRio.Windows.iGridLib.Printing
 				// again. That reattaches the document and recounts pages under the new page
 				// settings.
 				this.fPrintPreviewControl.Document = null; // recalculate page count
-				// The page count is taken from the caller's provider here and used for the paper
-				// size. fPageCount is refreshed separately by the preview pass.
+				// The page count is taken from the caller's provider here and used for the print
+				// dialog's page range. fPageCount is refreshed separately by the preview pass.
 				int pgcount = this.fCalcPageCount();
-				iGPrintManager.SetPaperSize(fDocument, pgcount);
+				iGPrintManager.SetPageRange(fDocument, pgcount);
 				this.fPrintPreviewControl.Invalidate(); // ensure repaint
 			}
 		}

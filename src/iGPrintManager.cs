@@ -451,7 +451,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		public void PrintPreview(iGrid grid)
 		{
 			SetPrintGrid(grid);
-			SetPaperSize(_document, CountPages());
+			SetPageRange(_document, CountPages());
 			using (PrintPreviewForm form = new PrintPreviewForm(_document, new IntProvider(CountPages), _previewSettings, _uiStrings))
 			{
 				form.ShowDialog();
@@ -1149,7 +1149,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		/// <summary>
 		/// Called after the pages are counted anew: the print dialog offers pages 1 to pageCount.
 		/// </summary>
-		internal static void SetPaperSize(PrintDocument document, int pageCount)
+		internal static void SetPageRange(PrintDocument document, int pageCount)
 		{
 			PrinterSettings settings = document.PrinterSettings;
 			settings.MinimumPage = 1;

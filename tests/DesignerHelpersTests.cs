@@ -106,10 +106,10 @@ namespace EvteRio.Windows.iGridLib.Printing.Tests
 		}
 
 		[Fact]
-		public void SetPaperSizeOffersEveryPage()
+		public void SetPageRangeOffersEveryPage()
 		{
 			PrintDocument document = new PrintDocument();
-			iGPrintManager.SetPaperSize(document, 7);
+			iGPrintManager.SetPageRange(document, 7);
 			PrinterSettings s = document.PrinterSettings;
 			Assert.Equal(new[] { 1, 7, 1, 7 }, new[] { s.MinimumPage, s.MaximumPage, s.FromPage, s.ToPage });
 		}
