@@ -14,8 +14,8 @@ namespace EvteRio.Windows.iGridLib.Printing
         /// <summary>
         /// Must match the tag FormatText replaces, or HasPageCountTag and the output drift apart.
         /// </summary>
-        private const string boundPageCount = "%[PageCount]";
-        private const string boundPageNumber = "%[PageNumber]";
+        private const string pageCountTag = "%[PageCount]";
+        private const string pageNumberTag = "%[PageNumber]";
 
         private iGIndent indent;
         private readonly iGIndent defaultIndent;
@@ -140,9 +140,9 @@ namespace EvteRio.Windows.iGridLib.Printing
         {
             get
             {
-                return ((this.leftSection.Text != null && this.leftSection.Text.IndexOf(boundPageCount) >= 0) ||
-                    (this.middleSection.Text != null && this.middleSection.Text.IndexOf(boundPageCount) >= 0) ||
-                    (this.rightSection.Text != null && this.rightSection.Text.IndexOf(boundPageCount) >= 0));
+                return ((this.leftSection.Text != null && this.leftSection.Text.IndexOf(pageCountTag) >= 0) ||
+                    (this.middleSection.Text != null && this.middleSection.Text.IndexOf(pageCountTag) >= 0) ||
+                    (this.rightSection.Text != null && this.rightSection.Text.IndexOf(pageCountTag) >= 0));
             }
         }
 

@@ -1369,8 +1369,8 @@ namespace EvteRio.Windows.iGridLib.Printing
 		Description("The Of Pages label text.")]
 		public string OfPagesLabelText
 		{
-			get { return _OfPagesLabelText; }
-			set { _OfPagesLabelText = value; }
+			get { return _ofPagesLabelText; }
+			set { _ofPagesLabelText = value; }
 		}
 
 		#endregion // Public Properties
@@ -1401,7 +1401,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		private string _lastPageButtonTip = _LocLastPageButtonTip;
 		private string _pageLabelText = _LocPageLabelText;
 		private string _currentPageTextBoxTip = _LocCurrentPageTextBoxTip;
-		private string _OfPagesLabelText = _LocOfPagesLabelText;
+		private string _ofPagesLabelText = _LocOfPagesLabelText;
 
 		#endregion // Default Values
 
@@ -1613,11 +1613,11 @@ namespace EvteRio.Windows.iGridLib.Printing
 
 			if (attributesArray.Length > 0)
 			{
-				BrowsableAttribute defaultValue = attributesArray[0] as BrowsableAttribute;
+				BrowsableAttribute browsable = attributesArray[0] as BrowsableAttribute;
 
-				if (defaultValue != null)
+				if (browsable != null)
 				{
-					if (!defaultValue.Browsable)
+					if (!browsable.Browsable)
 						return false;
 				}
 			}
