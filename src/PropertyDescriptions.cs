@@ -1,8 +1,7 @@
 namespace EvteRio.Windows.iGridLib.Printing
 {
     /// <summary>
-    /// Designer description strings; several repeat literals used directly in attributes, so edit
-    /// both together.
+    /// Designer description strings, named in the Description attributes.
     /// </summary>
     internal class PropertyDescriptions
     {

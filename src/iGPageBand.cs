@@ -77,7 +77,7 @@ namespace EvteRio.Windows.iGridLib.Printing
             this.indent = this.defaultIndent;
         }
 
-        [Description("Specifies the text that is displayed on the left side of the band.")]
+        [Description(PropertyDescriptions.LeftSectionDescription)]
         [RefreshProperties(RefreshProperties.All)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
@@ -89,7 +89,7 @@ namespace EvteRio.Windows.iGridLib.Printing
             }
         }
 
-        [Description("Specifies the text that is displayed in the centre of the band.")]
+        [Description(PropertyDescriptions.MiddleSectionDescription)]
         [RefreshProperties(RefreshProperties.All)]
         [TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -101,7 +101,7 @@ namespace EvteRio.Windows.iGridLib.Printing
             }
         }
 
-        [Description("Specifies the text that is displayed on the right side of the band.")]
+        [Description(PropertyDescriptions.RightSectionDescription)]
         [TypeConverter("EvteRio.Windows.iGridLib.Design.iGExpandableTypeConverter, EvteRio.Windows.iGridLib.iGrid.Design")]
         [RefreshProperties(RefreshProperties.All)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -113,7 +113,7 @@ namespace EvteRio.Windows.iGridLib.Printing
             }
         }
 
-        [Description("Determines the gaps between the band sides and page margins or other document elements. The indents are specified in display coordinates (1 display pixel = 1/100 inch).")]
+        [Description(PropertyDescriptions.IndentDescription)]
         [RefreshProperties(RefreshProperties.All)]
         public iGIndent Indent
 	    {

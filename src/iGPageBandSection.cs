@@ -39,7 +39,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 
         [DefaultValue(null)]
         [RefreshProperties(RefreshProperties.All)]
-        [Description("Determines the font which the text of the section is printed with.")]
+        [Description(PropertyDescriptions.SectionFontDescription)]
         public Font Font
         {
             get
@@ -55,7 +55,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 	    [DefaultValue(null)]
         [TypeConverter(typeof(iGStringConverter))]
         [RefreshProperties(RefreshProperties.All)]
-	    [Description("The text to be printed in the section.")]
+	    [Description(PropertyDescriptions.SectionTextDescription)]
         public string Text
 	    {
 		    get

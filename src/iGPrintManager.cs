@@ -1683,8 +1683,8 @@ namespace EvteRio.Windows.iGridLib.Printing
 	public class iGPrintPreviewSettings
 	{
 		/// <summary>
-		/// These constants back both the DefaultValue attributes and the Reset methods. The
-		/// constructor sets the same values.
+		/// These constants back the DefaultValue attributes, the constructor and the
+		/// ShouldSerialize and Reset methods.
 		/// </summary>
 		private const WinF.FormWindowState _LocWindowState = WinF.FormWindowState.Normal;
 		private const iGPrintPreviewZoom _LocZoom = iGPrintPreviewZoom.Auto;
@@ -1697,8 +1697,8 @@ namespace EvteRio.Windows.iGridLib.Printing
 		/// </summary>
 		internal iGPrintPreviewSettings()
 		{
-			_windowState = WinF.FormWindowState.Normal;
-			_zoom = iGPrintPreviewZoom.Auto;
+			_windowState = _LocWindowState;
+			_zoom = _LocZoom;
 		}
 
 		/// <summary>
@@ -1707,12 +1707,12 @@ namespace EvteRio.Windows.iGridLib.Printing
 		/// </summary>
 		private bool ShouldSerializeWindowState()
 		{
-			return (_windowState != WinF.FormWindowState.Normal);
+			return (_windowState != _LocWindowState);
 		}
 
 		private bool ShouldSerializeZoom()
 		{
-			return (_zoom != iGPrintPreviewZoom.Auto);
+			return (_zoom != _LocZoom);
 		}
 
 		private void ResetWindowState()
@@ -1726,7 +1726,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		}
 
 		[DefaultValue(_LocWindowState),
-		Description("Specifies the initial state of the print preview window.")]
+		Description(PropertyDescriptions.PreviewInitialState)]
 		public WinF.FormWindowState WindowState
 		{
 			get { return _windowState; }
@@ -1734,7 +1734,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 		}
 
 		[DefaultValue(_LocZoom),
-		Description("Specifies the initial zoom factor in the print preview window.")]
+		Description(PropertyDescriptions.PreviewInitialZoom)]
 		public iGPrintPreviewZoom Zoom
 		{
 			get { return _zoom; }
@@ -1751,7 +1751,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 
 			// The comparison ignores case, so "empty" and "EMPTY" also give Color.Empty.
 			// Non-string values, including null, go to the base converter.
-			if (String.Compare(stringValue, "Empty", true) == 0)
+			if (String.Compare(stringValue, EmptyStrings.EmptyText, true) == 0)
 			{
 				return Drawing.Color.Empty;
 			}
@@ -1767,7 +1767,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 				// the base converter.
 				if (value is Drawing.Color && ((Drawing.Color)value).IsEmpty)
 				{
-					return "Empty";
+					return EmptyStrings.EmptyText;
 				}
 			}
 
@@ -1794,7 +1794,7 @@ namespace EvteRio.Windows.iGridLib.Printing
 	internal class EmptyStrings
 	{
 		/// <summary>
-		/// Same text as the literal that iGColorEmptyAsEmptyConverter compares and returns.
+		/// The text that iGColorEmptyAsEmptyConverter shows for Color.Empty and reads back.
 		/// </summary>
 		public const string EmptyText = "Empty";
 	}
